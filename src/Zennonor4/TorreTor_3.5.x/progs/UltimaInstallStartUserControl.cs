@@ -15,7 +15,7 @@ namespace TorreTor
         {
             this.id = id;
             InitializeComponent();
-            this.webBrowser1.DocumentText = File.ReadAllText("instdetails\\instdesc.html"); ;
+            this.webBrowser1.DocumentText = File.ReadAllText("instdetails/instdesc.html"); ;
         }
 
         /* WizardUserControl */
