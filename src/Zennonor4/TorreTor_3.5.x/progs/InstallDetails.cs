@@ -91,11 +91,11 @@ namespace TorreTor
             get
             {
                 XmlNodeList xnl = optionsDoc.GetElementsByTagName("start");
-                foreach( XmlElement dir in xnl )
+                foreach( XmlElement start in xnl )
                 {
-                    if( dir != null )
+                    if( start != null )
                     {
-                        return ReplaceString(dir.GetAttribute("name"));
+                        return ReplaceString(start.GetAttribute("name"));
                     }
                 }
                 return string.Empty;
@@ -117,8 +117,8 @@ namespace TorreTor
                             {
                                 if (dir.Name == "dir")
                                 {
-                                    DirectoryInfo test = new DirectoryInfo(dir.GetAttribute("name"));
-                                    foreach (FileInfo file in test.GetFiles("*.*", SearchOption.AllDirectories))
+                                    DirectoryInfo sourceDir = new DirectoryInfo(dir.GetAttribute("name"));
+                                    foreach (FileInfo file in sourceDir.GetFiles("*.*", SearchOption.AllDirectories))
                                     {
                                          files.Add(file, Path.Combine(ReplaceString(dir.GetAttribute("dest")), file.Name));
                                     }
@@ -172,9 +172,9 @@ namespace TorreTor
         {
             if ( di.GetFiles().Length == 0 && di.GetDirectories().Length == 0)
             {
-               DirectoryInfo di2 = di.Parent;
+               DirectoryInfo parent = di.Parent;
                di.Delete();
-               RemoveDirsRecursiv(di2);
+               RemoveDirsRecursiv(parent);
             }
         }
 
