@@ -15,7 +15,7 @@ namespace TorreTor
         {
             this.id = id;
             InitializeComponent();
-            this.webBrowser1.DocumentText = File.ReadAllText("instdetails/instdesc.html"); ;
+            this.webBrowser1.DocumentText = File.ReadAllText("instdetails/instdesc.html");
         }
 
         /* WizardUserControl */
@@ -53,8 +53,7 @@ namespace TorreTor
 
         private void uoinstButton_Click(object sender, EventArgs e)
         {
-            DialogResult d = ultimaOnlineFileDialog.ShowDialog();
-            if( d != DialogResult.OK )
+            if( ultimaOnlineFileDialog.ShowDialog() != DialogResult.OK )
             {
                 if( DialogResult.Yes == MessageBox.Show("Ultima Online Installation abgebrochen. Wollen Sie den Pfad zu einer vorhandenen Installation manuell angeben?\n\n(ACHTUNG: Die Installation wird in eine Zennonorinstallation umgewandelt und ist für andere Server nichtmehr nutzbar!)", "Fehler", MessageBoxButtons.YesNo) )
                 {
@@ -98,8 +97,7 @@ namespace TorreTor
                 }
                 else
                 {
-                    FileInfo i = new FileInfo(ultimaPath);
-                    id.DestDir = i.DirectoryName;
+                    id.DestDir = new FileInfo(ultimaPath).DirectoryName;
                 }
                 id.RemoveNewItemsInStartMenu();
 
