@@ -140,7 +140,6 @@ namespace TorreTor
                        .Replace("%PROGVERSION%", Application.ProductVersion)
                        .Replace("%XMLVERSION%", Xmlversion)
                        .Replace("%XMLDATE%", Xmldate )
-                       .Replace("%DESTDIR%", DestDir )
                        .Replace("%DESTDIR%", DestDir ).Replace("\\\\", "\\");
 
         }
